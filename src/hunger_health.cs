@@ -556,7 +556,7 @@ namespace hunger_healthCS
 		}
 		/// <summary>
 		/// Each page turn costs -18 fun, and 18 turns finish the paper: -324 fun in total before it
-		/// is discarded. Drawing a weapon stops reading, but this tick still queues one more page.
+		/// is discarded. Drawing a weapon stops reading.
 		/// </summary>
 		private void reading_Tick(System.Object sender, EventArgs e) {
 			if (Reading_paper) {
@@ -569,6 +569,7 @@ namespace hunger_healthCS
 				} else if (!this.Player.Character.Animation.isPlaying (this.animpaperread, "walk_read")) {
 					if (this.Player.Character.Weapons.CurrentType != Weapon.Unarmed) {
 						this.StopReading();
+						return;
 					}
 					this.Player.Character.Task.PlayAnimation (this.animpaperread, "walk_read", 8f, this.animflags);
 					this.fun-=18;
@@ -616,6 +617,7 @@ namespace hunger_healthCS
 				} else if (!this.Player.Character.Animation.isPlaying (this.animbookread, "walk_read")) {
 					if (this.Player.Character.Weapons.CurrentType != Weapon.Unarmed) {
 						this.StopReading_book();
+						return;
 					}
 					this.Player.Character.Task.PlayAnimation (this.animbookread, "walk_read", 8f, this.animflags);
 					this.fun-=20;
@@ -925,14 +927,13 @@ namespace hunger_healthCS
 					Player.Money = Player.Money - 7;
 						Player.Character.Animation.Play(nuts, "stvendor_custmr_pay", 4f);
 						this.Wait(2000);
-					// A pack holds 10. Buying is only allowed at 0, and the refusal message
-					// appears only at exactly 1, so counts from 2 to 9 give no feedback.
+					// A pack holds 10. Buying is only allowed at 0.
 					carried_cigarettes = 10;
 					Player.Character.Voice = "NIKO";
 						Function.Call ("SAY_AMBIENT_SPEECH", this.Player.Character, "Thanks", 1, 1, 1);
 					activate_choise = false;
 				}
-				else if (carried_cigarettes == 1) {
+				else if (carried_cigarettes >= 1) {
 					Game.DisplayText ("You can't buy more cigarettes!",2000);
 				}
 
@@ -1811,8 +1812,8 @@ namespace hunger_healthCS
 						carrybag.Delete ();
 						fridge_content_bronx = 5;
 						carried_purchases = 0;
-					} else if (carried_purchases == 0 && fridge_content_bronx >= 1) {
-						if (carried_food == 0) {
+					} else if (carried_purchases == 0) {
+						if (carried_food == 0 && fridge_content_bronx >= 1) {
 							Game.DisplayText ("You have taken food out of the fridge and made some coffee...", 2000);
 							carried_food = 1;
 							carried_coffee = 1;
@@ -1835,8 +1836,8 @@ namespace hunger_healthCS
 						carrybag.Delete ();
 						fridge_content_manhattan = 5;
 						carried_purchases = 0;
-					} else if (carried_purchases == 0 && fridge_content_manhattan >= 1) {
-						if (carried_food == 0) {
+					} else if (carried_purchases == 0) {
+						if (carried_food == 0 && fridge_content_manhattan >= 1) {
 							Game.DisplayText ("You have taken food out of the fridge and made some coffee...", 2000);
 							carried_food = 1;
 							carried_coffee = 1;
@@ -1858,8 +1859,8 @@ namespace hunger_healthCS
 						carrybag.Delete ();
 						fridge_content_harlem = 5;
 						carried_purchases = 0;
-					} else if (carried_purchases == 0 && fridge_content_harlem >= 1) {
-						if (carried_food == 0) {
+					} else if (carried_purchases == 0) {
+						if (carried_food == 0 && fridge_content_harlem >= 1) {
 							Game.DisplayText ("You have taken food out of the fridge and made some coffee...", 2000);
 							carried_food = 1;
 							carried_coffee = 1;
@@ -1881,8 +1882,8 @@ namespace hunger_healthCS
 						carrybag.Delete ();
 						fridge_content_nj = 5;
 						carried_purchases = 0;
-					} else if (carried_purchases == 0 && fridge_content_nj >= 1) {
-						if (carried_food == 0) {
+					} else if (carried_purchases == 0) {
+						if (carried_food == 0 && fridge_content_nj >= 1) {
 							Game.DisplayText ("You have taken food out of the fridge and made some coffee...", 2000);
 							carried_food = 1;
 							carried_coffee = 1;
@@ -1904,8 +1905,8 @@ namespace hunger_healthCS
 						carrybag.Delete ();
 						fridge_content_brooklyn = 5;
 						carried_purchases = 0;
-					} else if (carried_purchases == 0 && fridge_content_brooklyn >= 1) {
-						if (carried_food == 0) {
+					} else if (carried_purchases == 0) {
+						if (carried_food == 0 && fridge_content_brooklyn >= 1) {
 							Game.DisplayText ("You have taken food out of the fridge and made some coffee...", 2000);
 							carried_food = 1;
 							carried_coffee = 1;
@@ -2049,8 +2050,7 @@ namespace hunger_healthCS
 			else {
 				show_arrow3 = false;
 			}
-			// Multipliers apply to hunger and sleep growth only. funmultiplier is set but not used
-			// in the shown fun growth.
+			// Multipliers apply to hunger, sleep and fun growth.
 			if (Player.Character.isInWater) {
 				hungermultiplier= 2f;
 				sleepmultiplier = 3f;
@@ -2173,7 +2173,7 @@ namespace hunger_healthCS
 			// Fun does not rise while bowling or watching TV. The activities below subtract from
 			// it instead.
 			if (fun <= 2880f && playingbowling == false && watchingtv == false) {
-					fun = fun + 1;
+					fun = fun + funmultiplier;
 				}
 				if (fun <= 0f) {
 					fun = 0f;
@@ -2581,16 +2581,22 @@ namespace hunger_healthCS
 				if (base.Player.Character.Position.DistanceTo(this.kiosk_batterypark3) < this.range_fridge) {
 					this.show_choise_kiosk6 = true;
 				} else {
-				// Kiosk 7 and 8 flags are never set true, so only kiosks 1 to 6 contribute to
-				// show_choise_kiosk.
 				if (base.Player.Character.Position.DistanceTo(this.kiosk_batterypark3) > this.range_fridge) {
 					this.show_choise_kiosk6=false;
 				}
+			}
 //..........kiosk 7 & 8
-				else if (base.Player.Character.Position.DistanceTo(this.kiosk_brooklyn) > this.range_fridge) {
+			if (base.Player.Character.Position.DistanceTo(this.kiosk_brooklyn) < this.range_fridge) {
+				this.show_choise_kiosk7 = true;
+			} else {
+				if (base.Player.Character.Position.DistanceTo(this.kiosk_brooklyn) > this.range_fridge) {
 					this.show_choise_kiosk7=false;
 				}
-				else if (base.Player.Character.Position.DistanceTo(this.kiosk_empirestate) > this.range_fridge) {
+			}
+			if (base.Player.Character.Position.DistanceTo(this.kiosk_empirestate) < this.range_fridge) {
+				this.show_choise_kiosk8 = true;
+			} else {
+				if (base.Player.Character.Position.DistanceTo(this.kiosk_empirestate) > this.range_fridge) {
 					this.show_choise_kiosk8=false;
 				}
 			}
@@ -2932,8 +2938,8 @@ namespace hunger_healthCS
 			}
 			if (show_choise_donuts) {
 				e.Graphics.DrawSprite(choise_donutshop, new RectangleF(chocie_x, chocie_y, 400f, 300f));
-				e.Graphics.DrawSprite(coffee_icon, new RectangleF(choice_icon_x, choice_icon_y, 80f, 70f));
-				e.Graphics.DrawSprite(donut_icon, new RectangleF(choice_icon_2_x, choice_icon_2_y, 80f, 70f));
+				e.Graphics.DrawSprite(donut_icon, new RectangleF(choice_icon_x, choice_icon_y, 80f, 70f));
+				e.Graphics.DrawSprite(coffee_icon, new RectangleF(choice_icon_2_x, choice_icon_2_y, 80f, 70f));
 			}
 			if (show_choise_kiosk) {
 				e.Graphics.DrawSprite(choise_kiosk, new RectangleF(chocie_x, chocie_y, 400f, 300f));
