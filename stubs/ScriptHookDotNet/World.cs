@@ -18,8 +18,6 @@ namespace GTA
 			float dx = X - other.X, dy = Y - other.Y, dz = Z - other.Z;
 			return (float)Math.Sqrt(dx * dx + dy * dy + dz * dz);
 		}
-
-		public override string ToString() => $"{X} {Y} {Z}";
 	}
 
 	public enum Bone { LeftHand }
@@ -27,9 +25,8 @@ namespace GTA
 	/// <summary>A thing in the world, from its creation until Delete.</summary>
 	public class Object
 	{
-		internal Object(Model model, Vector3 position) { Model = model; Position = position; }
+		internal Object(Model model) { Model = model; }
 		public Model Model { get; }
-		public Vector3 Position { get; }
 		public Ped HeldBy { get; private set; }
 		public Bone HeldIn { get; private set; }
 
@@ -58,7 +55,7 @@ namespace GTA
 
 		public static Object CreateObject(Model model, Vector3 position)
 		{
-			var created = new Object(model, position);
+			var created = new Object(model);
 			Host.Objects.Add(created);
 			return created;
 		}
