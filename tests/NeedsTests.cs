@@ -1,3 +1,4 @@
+using System;
 using System.Linq;
 using GTA;
 using Xunit;
@@ -22,27 +23,24 @@ public class NeedsTests : HostTest
 	[Fact]
 	public void MaxHealthFallsAtEachHungerThreshold()
 	{
-		int previous = 110;
-		foreach (var (hunger, level) in new[] { (480, 100), (960, 90), (1680, 80), (1920, 70), (2280, 60), (2880, 50) }) {
-			var script = Start(hunger: hunger - 2);
-			Tick(script);
-			Assert.Equal(previous, Niko.MaxHealth);
-			Tick(script);
-			Assert.Equal(level, Niko.MaxHealth);
-			previous = level;
-		}
+		FallsAtEachThreshold(110, new[] { (480, 100), (960, 90), (1680, 80), (1920, 70), (2280, 60), (2880, 50) }, need => Start(hunger: need), () => Niko.MaxHealth);
 	}
 
 	[Fact]
 	public void AccuracyFallsAtEachSleepThreshold()
 	{
-		int previous = Niko.Accuracy;
-		foreach (var (sleep, level) in new[] { (1440, 80), (1680, 60), (1920, 40), (2280, 20), (2520, 1) }) {
-			var script = Start(sleep: sleep - 2);
+		FallsAtEachThreshold(Niko.Accuracy, new[] { (1440, 80), (1680, 60), (1920, 40), (2280, 20), (2520, 1) }, need => Start(sleep: need), () => Niko.Accuracy);
+	}
+
+	/// <summary>Two ticks from two below each threshold: the level before it, then its own.</summary>
+	private static void FallsAtEachThreshold(int previous, (int need, int level)[] thresholds, Func<int, Script> start, Func<int> value)
+	{
+		foreach (var (need, level) in thresholds) {
+			var script = start(need - 2);
 			Tick(script);
-			Assert.Equal(previous, Niko.Accuracy);
+			Assert.Equal(previous, value());
 			Tick(script);
-			Assert.Equal(level, Niko.Accuracy);
+			Assert.Equal(level, value());
 			previous = level;
 		}
 	}
