@@ -86,11 +86,11 @@ namespace GTA
 			Player.Character.Animation.Start(set, name, ms);
 		}
 
-		internal static string Fade(string direction, int ms)
+		internal static void Fade(string direction, int ms)
 		{
 			string fade = $"{direction} {ms} ms";
 			Fades.Add(fade);
-			return fade;
+			Show("fade", fade);
 		}
 
 		internal static void Show(string kind, string what)

@@ -88,8 +88,8 @@ namespace GTA
 			Host.Show("text", ms > 0 ? $"{text} ({ms} ms)" : text);
 		}
 
-		public static void FadeScreenOut(int ms) => Host.Show("fade", Host.Fade("out", ms));
-		public static void FadeScreenIn(int ms) => Host.Show("fade", Host.Fade("in", ms));
+		public static void FadeScreenOut(int ms) => Host.Fade("out", ms);
+		public static void FadeScreenIn(int ms) => Host.Fade("in", ms);
 	}
 
 	public enum FontScaling { Pixel }
