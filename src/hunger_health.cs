@@ -1151,17 +1151,17 @@ namespace hunger_healthCS
 
 			if (show_choise_seveneleven && activate_choise==true && e.Button == MouseButtons.Left) {
 				// Shopping fades the screen and advances the clock by one hour. The minute stays
-				// the same and time is locked there. Hour 23 becomes 24 and is passed on
-				// unwrapped.
+				// the same, time runs on from there, and hour 23 becomes 0.
 				if (carried_purchases == 0) {
 					Game.FadeScreenOut(1000);
 					this.Wait(2000);
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("That's 45$, please!",2000);
 					Player.Money = Player.Money - 45;
 					carried_purchases = 1;
@@ -1185,9 +1185,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("That's 45$, please!",2000);
 					Player.Money = Player.Money - 45;
 					carried_purchases = 1;
@@ -1211,9 +1212,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("That's 45$, please!",2000);
 					Player.Money = Player.Money - 45;
 					carried_purchases = 1;
@@ -1234,9 +1236,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("That's 45$, please!",2000);
 					Player.Money = Player.Money - 45;
 					carried_purchases = 1;
@@ -1263,9 +1266,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have filled your stomach with food from the seafood-buffet! That's 24$, please!",3000);
 					Player.Money = Player.Money - 24;
 					activate_choise = false;
@@ -1280,9 +1284,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have filled your stomache with food from the seafood-buffet! That's 24$, please!",3000);
 					Player.Money = Player.Money - 24;
 					activate_choise = false;
@@ -1297,9 +1302,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have filled your stomach with tons of different meat! That's 30$, please!",3000);
 					Player.Money = Player.Money - 30;
 					activate_choise = false;
@@ -1311,9 +1317,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have filled your stomach with tons of different meat! That's 30$, please!",3000);
 					Player.Money = Player.Money - 30;
 					activate_choise = false;
@@ -1328,9 +1335,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have eaten a nice mix of seafood! That's 14$, please!",3000);
 					Player.Money = Player.Money - 14;
 					activate_choise = false;
@@ -1342,9 +1350,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have eaten a nice mix of seafood! That's 14$, please!",3000);
 					Player.Money = Player.Money - 14;
 					activate_choise = false;
@@ -1359,9 +1368,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have eaten a big dish of pasta! That's 12$, please!",3000);
 					Player.Money = Player.Money - 12;
 					activate_choise = false;
@@ -1373,9 +1383,10 @@ namespace hunger_healthCS
 					Game.FadeScreenIn(1000);
 					this.stunden = World.CurrentDate.TimeOfDay.Hours;
 					this.minuten = World.CurrentDate.TimeOfDay.Minutes;
-					this.stunden++;
+					this.stunden = (this.stunden + 1) % 24;
 					World.UnlockDayTime ();
 					World.LockDayTime (stunden,minuten);
+					World.UnlockDayTime ();
 					Game.DisplayText ("You have eaten a big dish of pasta! That's 12$, please!",3000);
 					Player.Money = Player.Money - 12;
 					activate_choise = false;

@@ -82,6 +82,8 @@ public class VenueTests : HostTest
 			Assert.Equal(new[] { "out 1000 ms", "in 1000 ms" }, Host.Fades);
 			Assert.Equal(13, World.CurrentDate.Hour);
 			Assert.Same(Niko, Assert.Single(Host.Objects).HeldBy);
+			Tick(script, 60);
+			Assert.Equal(new System.TimeSpan(13, 1, 0), World.CurrentDate.TimeOfDay);
 
 			Key(script, Keys.Tab);
 			Click(script, MouseButtons.Left);
@@ -94,10 +96,12 @@ public class VenueTests : HostTest
 	public void ASitDownMealEmptiesHungerAndTakesAnHour()
 	{
 		var script = Start(hunger: 2000);
+		Host.Clock = 11 * 3600 * 1000;
 		Buy(script, SquidRow, MouseButtons.Left);
 		Assert.Equal(476, Host.Player.Money);
-		Assert.Equal(13, World.CurrentDate.Hour);
+		Assert.Equal(new System.DateTime(2000, 1, 2, 0, 0, 0), World.CurrentDate);
 		Tick(script);
+		Assert.Equal(1, World.CurrentDate.Second);
 		Assert.Equal(110, Niko.MaxHealth);
 	}
 

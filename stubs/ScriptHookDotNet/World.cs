@@ -63,9 +63,12 @@ namespace GTA
 		/// <summary>The game's date and time: it runs with the game clock unless the day time is locked.</summary>
 		public static DateTime CurrentDate => lockedAt ?? clockZero.AddMilliseconds(Host.Clock);
 
+		/// <summary>Holds the time of day at hour:minute; an hour before the current one is on the next day.</summary>
 		public static void LockDayTime(int hour, int minute)
 		{
-			lockedAt = CurrentDate.Date + new TimeSpan(hour, minute, 0);
+			if (hour < 0 || hour > 23)
+				throw new ArgumentOutOfRangeException(nameof(hour), hour, "hours run from 0 to 23");
+			lockedAt = CurrentDate.Date.AddDays(hour < CurrentDate.Hour ? 1 : 0) + new TimeSpan(hour, minute, 0);
 		}
 
 		public static void UnlockDayTime()
