@@ -661,6 +661,12 @@ namespace hunger_healthCS
 				}
 			}
 			if (e.Button == MouseButtons.Middle && show_inventory && current_inventory_cell == 9) {
+				if (Player.Character.Weapons.Uzi.isPresent) {
+					Game.DisplayText ("Uzi selected.",2000);
+					Player.Character.Weapons.Uzi.Select ();
+				}
+			}
+			if (e.Button == MouseButtons.Middle && show_inventory && current_inventory_cell == 9) {
 				if (Player.Character.Weapons.MP5.isPresent) {
 					Game.DisplayText ("Mp5 selected.",2000);
 					Player.Character.Weapons.MP5.Select ();
