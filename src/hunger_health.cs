@@ -2170,8 +2170,11 @@ namespace hunger_healthCS
 				if (sleep <= 0f) {
 					sleep = 0f;
 				}
-				// Accuracy is only ever lowered here and never restored as sleep falls back below
-				// 1440.
+				// As with MaxHealth, the last check that matches sets Accuracy, so it is restored to
+				// 100 as sleep falls back below 1440.
+				if (sleep >= 0f) {
+					this.Player.Character.Accuracy = 100;
+				}
 				if (sleep >= 1440f ) {
 					this.Player.Character.Accuracy = 80;
 				}
