@@ -158,6 +158,8 @@ namespace hunger_healthCS
 		private float player_z;
 		private bool activate_hunger = true;
 		private bool bSaving;
+		private bool gettingup;
+		private bool eating;
 		private bool stop_smoking;
 		private bool activate_fun;
 		private bool activate_mood;
@@ -738,8 +740,8 @@ namespace hunger_healthCS
 					this.mobileburger.AttachToPed (this.Player.Character, Bone.LeftHand, new Vector3 (0.01f, 0.01f, 0.01f), new Vector3 (0.01f, 0.01f, 0.1f));
 					this.Wait (1600);
 					Game.DisplayText ("You ate the food you had with you.",2000);
-					// This direct -480 comes on top of the per-tick -480 that hunger_health_Tick
-					// applies while eat_burger_plyr plays.
+					// This direct -480 comes on top of the -480 that hunger_health_Tick applies
+					// once if it sees eat_burger_plyr playing.
 					this.hunger-=480f;
 					this.carried_food=0;
 					this.Player.Character.Animation.WaitUntilFinished (this.animburger, "eat_burger_plyr");
@@ -2254,12 +2256,12 @@ namespace hunger_healthCS
 				if (sleep==2880) {
 					Game.DisplayText("You are falling asleep",2000);
 				}
-				// This runs every tick while a get-out-of-bed animation plays, so sleep can drop
-				// by 1440 several times in one wake-up. The clamp above only applies on the next
-				// tick.
-				if (this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saving, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "angry_get_out_bed_l")) {
+				// Sleep drops by 1440 once, on the first tick a get-out-of-bed animation plays. The
+				// clamp above only applies on the next tick.
+				if (!this.gettingup && (this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saving, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "angry_get_out_bed_l"))) {
 					sleep = sleep-1440;
 				}
+				this.gettingup = this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saving, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "angry_get_out_bed_l");
 //-----------------fun-------------------------
 
 				if (fun==960) {
@@ -2389,34 +2391,35 @@ namespace hunger_healthCS
 				playingpool = false;
 				playpool = 0;
 			}
-			// Game eating animations are checked once per second while they play. A long animation
-			// is counted on several ticks, each time subtracting the full amount. The inventory
-			// burger plays eat_burger_plyr too, so it also triggers this.
-			if (Player.Character.Animation.isPlaying(animburger, "eat_burger_plyr")) {
+			// Game eating animations are checked once per second while they play, and a meal is
+			// counted once, on the first tick one plays. The inventory burger plays eat_burger_plyr
+			// too, so it also triggers this.
+			if (!this.eating && Player.Character.Animation.isPlaying(animburger, "eat_burger_plyr")) {
 					this.hunger = this.hunger-480f;
 				Game.DisplayText("You ate a burger...",2000);
 				}
-				if (Player.Character.Animation.isPlaying(burger_cart, "eat_burger_plyr")) {
+				if (!this.eating && Player.Character.Animation.isPlaying(burger_cart, "eat_burger_plyr")) {
 					this.hunger = this.hunger-480f;
 				Game.DisplayText("You ate a burger...",2000);
 				}
-			if (Player.Character.Animation.isPlaying(hotdog, "eat_hotdog_plyr")) {
+			if (!this.eating && Player.Character.Animation.isPlaying(hotdog, "eat_hotdog_plyr")) {
 					this.hunger = this.hunger-480f;
 				Game.DisplayText("You ate a hotdog...",2000);
 				}
-			if (Player.Character.Animation.isPlaying(sprunk_kiosk, "player_drink")) {
+			if (!this.eating && Player.Character.Animation.isPlaying(sprunk_kiosk, "player_drink")) {
 					this.hunger = this.hunger-240f;
 				Game.DisplayText("Nice cup of coffee...",2000);
 					this.sleep = this.sleep-360f;
 				}
-			if (Player.Character.Animation.isPlaying(sprunk_machine, "partial_drink")) {
+			if (!this.eating && Player.Character.Animation.isPlaying(sprunk_machine, "partial_drink")) {
 					this.hunger = this.hunger-240f;
 				Game.DisplayText("You drank a refreshing Soda...",2000);
 				}
-			if (Player.Character.Animation.isPlaying(nuts, "eat_nuts_plyr")) {
+			if (!this.eating && Player.Character.Animation.isPlaying(nuts, "eat_nuts_plyr")) {
 					this.hunger = this.hunger-360f;
 				Game.DisplayText("You ate some nuts...",2000);
 				}
+			this.eating = Player.Character.Animation.isPlaying(animburger, "eat_burger_plyr") || Player.Character.Animation.isPlaying(burger_cart, "eat_burger_plyr") || Player.Character.Animation.isPlaying(hotdog, "eat_hotdog_plyr") || Player.Character.Animation.isPlaying(sprunk_kiosk, "player_drink") || Player.Character.Animation.isPlaying(sprunk_machine, "partial_drink") || Player.Character.Animation.isPlaying(nuts, "eat_nuts_plyr");
 				//-----------phoning-----------
 				if (Player.Character.Animation.isPlaying(this.phoning1, "cell_text_to_ear")) {
 					this.social = this.social - 50;

@@ -165,9 +165,9 @@ public class NeedsTests : HostTest
 	}
 
 	[Fact]
-	public void EachGameMealLowersHungerByItsAmountOnEveryTickItPlays()
+	public void EachGameMealLowersHungerByItsAmountOnceWhileItPlays()
 	{
-		foreach (var (set, name, ms, amount) in new[] { ("amb@ffood_server", "eat_burger_plyr", 1500, 480), ("amb@burgercart", "eat_burger_plyr", 2500, 960),
+		foreach (var (set, name, ms, amount) in new[] { ("amb@ffood_server", "eat_burger_plyr", 1500, 480), ("amb@burgercart", "eat_burger_plyr", 2500, 480),
 			("amb@hotdogcart", "eat_hotdog_plyr", 1500, 480), ("amb@kiosk", "player_drink", 1500, 240), ("AMB@sprunk_plyr", "partial_drink", 1500, 240),
 			("amb@nutcart", "eat_nuts_plyr", 1500, 360) }) {
 			var script = Start(hunger: 477 + amount);
