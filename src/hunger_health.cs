@@ -2258,10 +2258,11 @@ namespace hunger_healthCS
 				}
 				// Sleep drops by 1440 once, on the first tick a get-out-of-bed animation plays. The
 				// clamp above only applies on the next tick.
-				if (!this.gettingup && (this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saving, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "angry_get_out_bed_l"))) {
+				bool wasgettingup = this.gettingup;
+				this.gettingup = this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saving, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "angry_get_out_bed_l");
+				if (this.gettingup && !wasgettingup) {
 					sleep = sleep-1440;
 				}
-				this.gettingup = this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saving, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saving, "angry_get_out_bed_l");
 //-----------------fun-------------------------
 
 				if (fun==960) {
