@@ -88,9 +88,8 @@ namespace hunger_healthCS
 			icon_m4 = Resources.GetTexture ("icon_m4.png");
 			icon_eagle = Resources.GetTexture ("icon_eagle.png");
 			icon_shotgun1 = Resources.GetTexture ("icon_shotgun1.png");
-			icon_rpg = Resources.GetTexture ("icon_rpg.png")
+			icon_rpg = Resources.GetTexture ("icon_rpg.png");
 //..........chose.........................
-			;
 			choise_kitchen = Resources.GetTexture ("Choise_fridge.png");
 			choise_hardrock = Resources.GetTexture ("Choiise_hardrock.png");
 			choise_starbucks = Resources.GetTexture ("Choiise_starbucks.png");
@@ -1952,7 +1951,7 @@ namespace hunger_healthCS
 				}
 			} else if (this.Player.Character.Animation.isPlaying (this.saveAnims, "get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saveAnims, "get_out_bed_r") || this.Player.Character.Animation.isPlaying (this.saveAnims, "upset_get_out_bed_l") || this.Player.Character.Animation.isPlaying (this.saveAnims, "angry_get_out_bed_l")) {
 				this.bSaving = false;
-				if (Function.Call<bool> ("DID_SAVE_COMPLETE_SUCCESSFULLY", new Parameter[0])) {
+				if (Function.Call<bool> ("DID_SAVE_COMPLETE_SUCCESSFULLY")) {
 					return true;
 				}
 			}
@@ -1967,7 +1966,7 @@ namespace hunger_healthCS
 		{
 			System.IO.StreamReader reader;
 			try {
-				reader = new System.IO.StreamReader ((System.IO.Path.Combine ("scripts", "hunger.dat")));
+				reader = new System.IO.StreamReader (System.IO.Path.Combine ("scripts", "hunger.dat"));
 			} catch (System.IO.IOException f) {
 				Game.DisplayText (f.Message);
 				return;
@@ -1977,7 +1976,7 @@ namespace hunger_healthCS
 			// saveFile writes floats, so a fractional value such as "12.5" makes these integer
 			// parses throw. A negative value makes the uint parse for sleep throw. The reader is
 			// then left open.
-			this.sleep = (float)uint.Parse (reader.ReadLine ());
+			this.sleep = uint.Parse (reader.ReadLine ());
 			reader.ReadLine ();
 			this.hunger = int.Parse (reader.ReadLine ());
 			reader.ReadLine ();
@@ -1994,7 +1993,7 @@ namespace hunger_healthCS
 		{
 			System.IO.StreamWriter writer;
 			try {
-				writer = new System.IO.StreamWriter ((System.IO.Path.Combine ("scripts", "hunger.dat")));
+				writer = new System.IO.StreamWriter (System.IO.Path.Combine ("scripts", "hunger.dat"));
 			} catch (System.IO.IOException e) {
 				Game.DisplayText (e.Message);
 				return;
@@ -2044,8 +2043,7 @@ namespace hunger_healthCS
 
 			if (Player.Character.isInVehicle()) {
 				speed = Player.Character.CurrentVehicle.Speed;
-				Model model = Player.Character.CurrentVehicle.Model;
-				if (model.isBike) {
+				if (Player.Character.CurrentVehicle.Model.isBike) {
 					show_arrow2 = true;
 					fun = fun - 6;
 				}
@@ -2830,7 +2828,6 @@ namespace hunger_healthCS
 		void DrawingExample_PerFrameDrawing(object sender, GraphicsEventArgs e)
 		{
 			var rader = e.Graphics.GetRadarRectangle(FontScaling.Pixel);
-			var width = rader.Width;
 			float xhunger_blue = rader.X + rader.Width * -0.40f;
 			float yhunger_blue = rader.Y + rader.Height * 0.60f;
 			float xmood_blue = rader.X + rader.Width * -0.24f;
