@@ -25,7 +25,7 @@ namespace hunger_healthCS
 			this.Tick += new EventHandler(this.smoking_Tick);
 			this.Tick += new EventHandler(this.reading_Tick);
 			this.Tick += new EventHandler(this.readingbook_Tick);
-			this.PerFrameDrawing += new GraphicsEventHandler(this.DrawingExample_PerFrameDrawing);
+			this.PerFrameDrawing += new GraphicsEventHandler(this.hunger_health_PerFrameDrawing);
 			this.KeyDown += new GTA.KeyEventHandler(this.smoking_KeyDown);
 			this.KeyDown += new GTA.KeyEventHandler(this.reading_KeyDown);
 			this.KeyDown += new GTA.KeyEventHandler(this.hunger_health_KeyDown);
@@ -2825,7 +2825,7 @@ namespace hunger_healthCS
 		/// are drawn in order, each on top of the last: the blue base, then green, yellow and red
 		/// overlays as thresholds are passed.
 		/// </summary>
-		void DrawingExample_PerFrameDrawing(object sender, GraphicsEventArgs e)
+		void hunger_health_PerFrameDrawing(object sender, GraphicsEventArgs e)
 		{
 			var rader = e.Graphics.GetRadarRectangle(FontScaling.Pixel);
 			float xhunger_blue = rader.X + rader.Width * -0.40f;
