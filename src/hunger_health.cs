@@ -15,7 +15,7 @@ namespace hunger_healthCS
 
 		/// <summary>
 		/// The game raises these handlers in the order they are subscribed. The Tab key is handled
-		/// by hunger_health_KeyDown (menus) and then by fridge_bronx_KeyDown (fridge and bookshelf
+		/// by hunger_health_KeyDown (menus) and then by fridge_KeyDown (fridge and bookshelf
 		/// actions). One press near a fridge therefore does both.
 		/// </summary>
 		public hunger_health()
@@ -29,7 +29,7 @@ namespace hunger_healthCS
 			this.KeyDown += new GTA.KeyEventHandler(this.smoking_KeyDown);
 			this.KeyDown += new GTA.KeyEventHandler(this.reading_KeyDown);
 			this.KeyDown += new GTA.KeyEventHandler(this.hunger_health_KeyDown);
-			this.KeyDown += new GTA.KeyEventHandler(this.fridge_bronx_KeyDown);
+			this.KeyDown += new GTA.KeyEventHandler(this.fridge_KeyDown);
 			this.KeyDown += new GTA.KeyEventHandler(this.inventory_KeyDown);
 			this.MouseDown += new GTA.MouseEventHandler(this.hunger_health_MouseDown);
 			this.MouseDown += new GTA.MouseEventHandler(this.burger_icon_MouseDown);
@@ -1796,7 +1796,7 @@ namespace hunger_healthCS
 		/// Bookshelves use a 2 radius and fridges a 4 radius, larger than the 3 used for greetings.
 		/// fridge_brooklyn shares its position with fridge_bronx, so both blocks run on one press.
 		/// </summary>
-		private void fridge_bronx_KeyDown(System.Object sender, GTA.KeyEventArgs e) {
+		private void fridge_KeyDown(System.Object sender, GTA.KeyEventArgs e) {
 			if (e.Key == Keys.Tab) {
 				if (Player.Character.Position.DistanceTo (bookshelf_manhattan) < range_bookshelf) {
 					if (carried_book == 0) {
